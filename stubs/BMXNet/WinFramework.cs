@@ -69,7 +69,7 @@ namespace GalvoZa.BMXNet.WinForm
         /// </summary>
         public bool AttemptUserInputSetDivision(string title, IWin32Window owner)
         {
-            return LocalSession != null;
+            return true;
         }
 
         public DataTable DivisionTable(string duz)

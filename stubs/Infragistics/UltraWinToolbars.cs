@@ -273,10 +273,6 @@ namespace Infragistics.Win.UltraWinToolbars
                 item = new ToolStripButton();
             }
             item.Image = SmallImage;
-            if (SharedPropsInternal.DisplayStyle == ToolDisplayStyle.TextOnlyAlways)
-            {
-                item.DisplayStyle = ToolStripItemDisplayStyle.Text;
-            }
             item.Click += delegate { manager.OnToolClick(this); };
             return new ToolStripItem[] { item };
         }
