@@ -11,17 +11,14 @@ namespace GalvoZa.BMXNet
         public const string StandInIen  = "1";
         public const string StandInName = "STAND-IN DIVISION";
 
-        private string _Ien  = StandInIen;
-        private string _Name = StandInName;
-
         public string Ien
         {
-            get { return _Ien; }
+            get { return StandInIen; }
         }
 
         public string Name
         {
-            get { return _Name; }
+            get { return StandInName; }
         }
     }
 
@@ -29,7 +26,6 @@ namespace GalvoZa.BMXNet
     {
         public const string StandInDuz = "1";
 
-        private string       _Duz      = StandInDuz;
         private Division     _Division = new Division();
         private List<string> _Keys     = null;
 
@@ -40,7 +36,7 @@ namespace GalvoZa.BMXNet
 
         public string Duz
         {
-            get { return _Duz; }
+            get { return StandInDuz; }
         }
 
         public Division Division
