@@ -873,8 +873,10 @@ namespace GalvoZa.InterfaceMonitor
             {
                 MessageBox.Show("You do not have access to any Ensemble namespaces to monitor, application will exit.", "Required", MessageBoxButtons.OK);
                 // Application.Exit raises FormClosing with ApplicationExitCall, which skips the
-                // exit confirmation.
+                // exit confirmation. It only asks the message loop to stop and returns, so the
+                // return keeps the empty combo from reaching GetToolValue.
                 Application.Exit();
+                return;
             }
 
             foreach (DataRow datarow in dttable.Rows)
@@ -1138,12 +1140,7 @@ namespace GalvoZa.InterfaceMonitor
             // directory. The Icon constructor throws if the file is not there.
             taskbaricon.Icon = new Icon(TryFile);
 
-            // Balloon text is replaced only when something is down. When all six run, the previous
-            // text stays in place.
-            if (ProcessDown == true)
-            {
-                taskbaricon.BalloonTipText = ColorStr;
-            }
+            taskbaricon.BalloonTipText = ColorStr;
 
 
             statusbox.Text = ColorStr;

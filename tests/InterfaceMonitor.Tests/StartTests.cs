@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
@@ -11,25 +10,59 @@ namespace GalvoZa.InterfaceMonitor.Tests
         [Fact]
         public void StartSignsInListsNamespacesAndShowsTheLastOnesStatus()
         {
-            string data = Path.GetTempFileName();
-            File.WriteAllText(data, "key=BLRRLZIM\nLABTEST=Running~Running~Running~Running~Running~Running\n"
-                                  + "LABPROD=Running~Stopped~Running~Running~Running~Running\n");
-            Environment.SetEnvironmentVariable("BMXNET_STANDIN", data);
-
-            using (NewMain main = new NewMain())
+            using (Monitor monitor = new Monitor("LABTEST=Running~Running~Running~Running~Running~Running",
+                                                 "LABPROD=Running~Stopped~Running~Running~Running~Running"))
             {
-                Assert.False(main.Exit);
-                Assert.Equal("Interface Monitor - LABPROD", main.Text);
+                Assert.False(monitor.Main.Exit);
+                Assert.Equal("Interface Monitor - LABPROD", monitor.Main.Text);
 
-                ComboBoxTool namespaces = (ComboBoxTool)main.Ultm.Tools["changenamespace"];
+                ComboBoxTool namespaces = monitor.Combo("changenamespace");
                 Assert.Equal(2, namespaces.ValueList.ValueListItems.Count);
                 Assert.Equal("LABTEST", namespaces.ValueList.ValueListItems[0].DataValue);
                 Assert.Equal("LABPROD", namespaces.Value);
 
-                Control statusbox = main.Controls.Find("statusbox", true)[0];
-                Assert.Equal(string.Join(Environment.NewLine, "Production Running", "LA7VQT Stopped", "LA7VQR Running",
-                                         "TCP Link Manager Running", "Inbound Filer Running", "Outbound Filer Running"),
-                             statusbox.Text);
+                monitor.AssertStatus("Running~Stopped~Running~Running~Running~Running");
+                Assert.True(monitor.RefreshTimer.Enabled);
+                Assert.Equal(5000, monitor.RefreshTimer.Interval);
+            }
+        }
+
+        [Fact]
+        public void NoNamespacesEndsAfterTheMessage()
+        {
+            Environment.SetEnvironmentVariable("BMXNET_STANDIN", System.IO.Path.GetTempFileName());
+
+            using (MessageBoxAnswers answers = new MessageBoxAnswers(DialogResult.OK))
+            {
+                NewMain main = new NewMain();
+                if (!main.Exit)
+                {
+                    Application.Run(main);
+                }
+
+                Assert.Equal(new[] { "Required" }, answers.Captions);
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ExitAsksFirst()
+        {
+            using (Monitor monitor = new Monitor("LABPROD=Running~Running~Running~Running~Running~Running"))
+            {
+                using (MessageBoxAnswers answers = new MessageBoxAnswers(DialogResult.No))
+                {
+                    monitor.Click("Exit");
+                    Assert.Equal(new[] { "Exit" }, answers.Captions);
+                }
+                Assert.True(monitor.Main.Visible);
+
+                using (MessageBoxAnswers answers = new MessageBoxAnswers(DialogResult.Yes))
+                {
+                    monitor.Click("Exit");
+                    Assert.Equal(new[] { "Exit" }, answers.Captions);
+                }
+                Assert.True(monitor.Main.IsDisposed);
             }
         }
     }
