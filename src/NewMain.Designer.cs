@@ -16,6 +16,7 @@ namespace GalvoZa.InterfaceMonitor
             if (disposing && (components != null))
             {
                 components.Dispose();
+                taskbaricon.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -15,10 +15,12 @@ namespace GalvoZa.InterfaceMonitor
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            NewMain main = new NewMain();
-            if (!main.Exit)
+            using (NewMain main = new NewMain())
             {
-                Application.Run(main);
+                if (!main.Exit)
+                {
+                    Application.Run(main);
+                }
             }
         }
     }

@@ -135,12 +135,8 @@ namespace GalvoZa.InterfaceMonitor.Tests
             return typeof(NewMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_Main);
         }
 
-        /// <summary>
-        /// Mono does not add the tray icon to the form's container, so it is disposed here.
-        /// </summary>
         public void Dispose()
         {
-            TrayIcon.Dispose();
             _Main.Dispose();
         }
     }

@@ -57,12 +57,15 @@ namespace GalvoZa.InterfaceMonitor.Tests
                 }
                 Assert.True(monitor.Main.Visible);
 
+                bool trayIconDisposed = false;
+                monitor.TrayIcon.Disposed += delegate { trayIconDisposed = true; };
                 using (MessageBoxAnswers answers = new MessageBoxAnswers(DialogResult.Yes))
                 {
                     monitor.Click("Exit");
                     Assert.Equal(new[] { "Exit" }, answers.Captions);
                 }
                 Assert.True(monitor.Main.IsDisposed);
+                Assert.True(trayIconDisposed);
             }
         }
     }
