@@ -290,7 +290,7 @@ namespace GalvoZa.InterfaceMonitor
         private WinFramework _framework = null;
         private RpmsConnectionSpec _RPMSConnectSpec = null;
 
-        private RPMSUtil _Ru = null;
+        private RPMSUtil _Ru = new RPMSUtil();
         private RPMSData _Rd = null;
         private DataSet _ds = null;
         private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager _ultm = null;
@@ -568,7 +568,7 @@ namespace GalvoZa.InterfaceMonitor
                     LoginProcess login = Framework.CreateLoginProcess();
                     login.AutoSetDivisionToLastLookup = false;
 
-                    if (login.HasDefaultConnectionWithUseWindowsAuth && login.AttemptWindowsAuthLogin())
+                    if (login.HasDefaultConnectionWithUseWindowsAuth)
                         login.AttemptWindowsAuthLogin();
 
                     if (!(login.WasLoginAttempted && login.WasSuccessful))
@@ -595,6 +595,7 @@ namespace GalvoZa.InterfaceMonitor
                 catch (Exception ex)
                 {
                     ShutdownNow = Ru.GenericError(ex, "Error during Login process");
+                    return;
                 }
 
                 LocalSession l = Framework.LocalSession;
@@ -757,6 +758,12 @@ namespace GalvoZa.InterfaceMonitor
             this.ClearToolValueList("changenamespace");
 
             DataTable tbl = ds.Tables[table];
+            if (tbl == null || tbl.Rows.Count == 0)
+            {
+                MessageBox.Show("You do not have access to any Ensemble namespaces to monitor, application will exit.", "Required", MessageBoxButtons.OK);
+                Application.Exit();
+                return;
+            }
             foreach (DataRow row in tbl.Rows)
             {
                 foreach (DataColumn column in tbl.Columns)
@@ -784,7 +791,7 @@ namespace GalvoZa.InterfaceMonitor
                 ShutdownNow = Ru.GenericError(ex, ccode);
             }
 
-            DataTable tbl = Ds.Tables[cret];
+            DataTable tbl = Ds.Tables[cret] ?? new DataTable(cret);
             foreach (DataRow row in tbl.Rows)
             {
                 foreach (DataColumn column in tbl.Columns)
@@ -965,7 +972,12 @@ namespace GalvoZa.InterfaceMonitor
                         fileName = "TRFFC10B.ICO";
                         this.taskbaricon.BalloonTipIcon = ToolTipIcon.Warning; 
                     }
+                    System.Drawing.Icon oldIcon = this.taskbaricon.Icon;
                     this.taskbaricon.Icon = new System.Drawing.Icon(fileName);
+                    if (oldIcon != null)
+                    {
+                        oldIcon.Dispose();
+                    }
                     this.taskbaricon.BalloonTipText = taskbartext;
                     this.taskbaricon.Text = DefaultNamespace + ": Ensemble Interface";
         }

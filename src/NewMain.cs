@@ -49,7 +49,7 @@ namespace GalvoZa.InterfaceMonitor
         private WinFramework                          _framework            = null;
         private RpmsConnectionSpec                    _RPMSConnectSpec      = null;
 
-        private RPMSUtil                              _Ru                   = null;
+        private RPMSUtil                              _Ru                   = new RPMSUtil();
         private RPMSData                              _Rd                   = null;
 
 
@@ -224,9 +224,12 @@ namespace GalvoZa.InterfaceMonitor
                     TakeActionOnInterface(DefaultNamespace, "3|3|3|3|3|3");
                 }
             }
-            catch
+            catch (Exception e)
             {
-                // Any exception from a toolbar action is dropped here without a message.
+                // An exception from a toolbar action is shown, and the wait cursor that
+                // TakeActionOnInterface set is reset.
+                this.Cursor = Cursors.Default;
+                Ru.GenericError(e, key);
                 return;
             }
         }
@@ -357,8 +360,10 @@ namespace GalvoZa.InterfaceMonitor
                     TakeActionOnInterface(DefaultNamespace, "|||1");
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                this.Cursor = Cursors.Default;
+                Ru.GenericError(ex, "TcpLinkManager_ToolValueChanged");
             }
         }
 
@@ -589,8 +594,7 @@ namespace GalvoZa.InterfaceMonitor
                     LoginProcess newProcess = Framework.CreateLoginProcess();
                     newProcess.AutoSetDivisionToLastLookup = false;
 
-                    if ((newProcess.HasDefaultConnectionWithUseWindowsAuth) &&
-                        (newProcess.AttemptWindowsAuthLogin()))
+                    if (newProcess.HasDefaultConnectionWithUseWindowsAuth)
                     {
                         newProcess.AttemptWindowsAuthLogin();
                     }
@@ -620,7 +624,10 @@ namespace GalvoZa.InterfaceMonitor
                 }
                 catch (Exception e)
                 {
+                    // LoginSuccess is still false, so RunInitialApplication ends as for a failed
+                    // login.
                     ShutdownNow = Ru.GenericError(e, "Error during Login process");
+                    return;
                 }
 
                 var localSession = Framework.LocalSession;
@@ -868,8 +875,9 @@ namespace GalvoZa.InterfaceMonitor
         {
             ClearToolValueList("changenamespace");
 
+            // A failed load in LoadSiteParameters leaves no table, and ends here as no rows do.
             DataTable dttable = ds.Tables[table];
-            if (dttable.Rows.Count == 0)
+            if (dttable == null || dttable.Rows.Count == 0)
             {
                 MessageBox.Show("You do not have access to any Ensemble namespaces to monitor, application will exit.", "Required", MessageBoxButtons.OK);
                 // Application.Exit raises FormClosing with ApplicationExitCall, which skips the
@@ -912,7 +920,9 @@ namespace GalvoZa.InterfaceMonitor
                 ShutdownNow = Ru.GenericError(e,action);
             }
 
-            DataTable dttable = Ds.Tables[whichtable];
+            // A failed call leaves no table. RpcVal then stays null, as with no rows, and every
+            // component shows stopped.
+            DataTable dttable = Ds.Tables[whichtable] ?? new DataTable(whichtable);
             foreach (DataRow datarow in dttable.Rows)
             {
                 foreach (DataColumn datacol in dttable.Columns)
@@ -1137,8 +1147,14 @@ namespace GalvoZa.InterfaceMonitor
             }
 
             // TryFile is a relative file name, so it resolves against the process's current
-            // directory. The Icon constructor throws if the file is not there.
+            // directory. The Icon constructor throws if the file is not there. The icon it
+            // replaces is disposed.
+            Icon OldIcon = taskbaricon.Icon;
             taskbaricon.Icon = new Icon(TryFile);
+            if (OldIcon != null)
+            {
+                OldIcon.Dispose();
+            }
 
             taskbaricon.BalloonTipText = ColorStr;
 

@@ -82,8 +82,11 @@ namespace GalvoZa.InterfaceMonitor
                     ds.Tables.Remove(bgpTableName);
                 }
             }
-            // Runs whether or not the table was removed, so without bOverride an existing table is
-            // passed to the load again rather than skipped.
+            // Without bOverride a table already loaded is kept, and no call is made.
+            if (ds.Tables.Contains(bgpTableName))
+            {
+                return;
+            }
             LoadADOTable(bgpRPC, ds, bgpTableName, rs, app);
  
         }

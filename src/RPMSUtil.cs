@@ -69,9 +69,8 @@ namespace GalvoZa.InterfaceMonitor
             System.Windows.Forms.MessageBox.Show("Error Processing Command: " + sRpcCall + " Error: " + sMessage + " Client Code Location: " + method, "Error", MessageBoxButtons.OK);
             LogEvent("Error Processing Command: " + sRpcCall + " Error: " + sMessage);
 
-            // This overload compares without the trailing period that the other overload expects,
-            // so the two react to different message text.
-            if (sMessage == "The operation is not allowed on non-connected sockets")
+            // The same exact socket message as in the other overload, trailing period included.
+            if (sMessage == "The operation is not allowed on non-connected sockets.")
             {
                 System.Windows.Forms.MessageBox.Show("Connection to RPMS is inactive, the application will shutdown", "Connection Lost", MessageBoxButtons.OK);
                 Application.Exit();
@@ -139,8 +138,7 @@ namespace GalvoZa.InterfaceMonitor
             r.Select();
             if (m.Button == MouseButtons.Right)
             {
-                // Both menu items follow the selection, so paste is disabled when nothing is
-                // selected.
+                // Copy and cut follow the selection; paste needs none, so it stays enabled.
                 if (!string.IsNullOrEmpty(r.SelectedText))
                 {
                     tsma.Enabled = true;   //this will allow copy and cut
@@ -149,7 +147,7 @@ namespace GalvoZa.InterfaceMonitor
                 else
                 {
                     tsma.Enabled = false;
-                    tsmb.Enabled = false;
+                    tsmb.Enabled = true;
                 }
             }
         }
@@ -171,10 +169,9 @@ namespace GalvoZa.InterfaceMonitor
 
         public void DoPaste(RichTextBox r)
         {
-            // Pasting into a read-only box clears the clipboard rather than changing the text.
+            // Pasting into a read-only box is ignored, and the clipboard is left as it is.
             if (r.ReadOnly)
             {
-                Clipboard.Clear();
                 return;
             }
 
@@ -808,14 +805,13 @@ namespace GalvoZa.InterfaceMonitor
             RPMSUtil u = new RPMSUtil();
             string sTime = u.GetPiece(sTimeStamp, ":", 1);
             string sMinute = u.GetPiece(sTimeStamp, ":", 2);//without a leading zero        
-            string sSeconds = u.GetPiece(sTimeStamp, ":", 3);
+            string sSeconds = u.GetPiece(u.GetPiece(sTimeStamp, " ", 1), ":", 3);
             string sPMAM = u.GetPiece(sTimeStamp, " ", 2);
             if (sPMAM == "PM")
             {
-                // Adding 12 to a string appends the digits "12" rather than doing arithmetic, so
-                // "3:05:00 PM" yields "312" + "05" + "00 PM". The AM/PM piece is taken on a space,
-                // and the seconds piece still carries that suffix.
-                sTime = sTime + 12;
+                // Twelve hours are added to 1 PM to 11 PM, and noon stays 12, so "3:05:00 PM"
+                // yields "15" + "05" + "00". The seconds are taken before the AM/PM suffix.
+                sTime = Convert.ToString(Convert.ToInt32(sTime) % 12 + 12);
             }
             return sTime + sMinute + sSeconds;
         }
@@ -1331,8 +1327,9 @@ namespace GalvoZa.InterfaceMonitor
             if (sM == "11") { return 30; }            
             if (sM == "02")
             {
-                // Every year divisible by four counts as a leap year, so 1900 gives 29.
-                if ((sY % 4) == 0)
+                // Years divisible by four are leap years, except centuries not divisible by 400,
+                // so 1900 gives 28 and 2000 gives 29.
+                if (((sY % 4) == 0 && (sY % 100) != 0) || (sY % 400) == 0)
                 {
                     return 29;
                 }
