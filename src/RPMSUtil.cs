@@ -159,12 +159,12 @@ namespace GalvoZa.InterfaceMonitor
 
         public void DoCopy(RichTextBox r)
         {
-            Clipboard.SetData(DataFormats.Text, (object)(r.SelectedText));
+            Clipboard.SetData(DataFormats.Text, r.SelectedText);
         }
 
         public void DoCopyLvw(string s)
         {
-            Clipboard.SetData(DataFormats.Text, (object)s);
+            Clipboard.SetData(DataFormats.Text, s);
         }
 
         public void DoPaste(RichTextBox r)
@@ -708,7 +708,7 @@ namespace GalvoZa.InterfaceMonitor
                 format1.ShortDatePattern = format;
 
                 //************ Actual date validation occurs here ************//
-                DateTime t = DateTime.ParseExact(date, "d", format1);
+                DateTime.ParseExact(date, "d", format1);
             }
             catch (Exception )
             {
@@ -746,20 +746,18 @@ namespace GalvoZa.InterfaceMonitor
 
         public string VBDateConvertertoIFM(string sVbDate)
         {
-            RPMSUtil u = new RPMSUtil();
-
             string sIFMDate = null;
-            string sMonth = u.GetPiece(sVbDate, "/", 1);
+            string sMonth = GetPiece(sVbDate, "/", 1);
             if (sMonth.Length == 1)
             {
                 sMonth = "0" + sMonth;
             }
-            string sDay = u.GetPiece(sVbDate, "/", 2);
+            string sDay = GetPiece(sVbDate, "/", 2);
             if (sDay.Length == 1)
             {
                 sDay = "0" + sDay;
             }
-            string sYear = u.GetPiece(sVbDate, "/", 3);
+            string sYear = GetPiece(sVbDate, "/", 3);
             int nYear = Convert.ToInt32(sYear);
             // Reverses the 1700 offset: "1/5/2024" pads to "01" and "05", and 2024-1700=324 yields
             // "3240105". Month and day need the M/d/yyyy order; a non-numeric year throws from
@@ -1037,14 +1035,13 @@ namespace GalvoZa.InterfaceMonitor
         public string ParseStringArrayMeasures(string[] sArray, string sDlm)
         {
             string sRet = "";
-            string sDlms = sDlm;
             string value;
             foreach (string s in sArray) 
             {
                 if (!string.IsNullOrEmpty(s))
                 {
                     value = M.Piece(s, "*", 1);
-                    sRet += value + sDlms;
+                    sRet += value + sDlm;
                 }
             }
             return sRet;
@@ -1076,17 +1073,16 @@ namespace GalvoZa.InterfaceMonitor
         public string[] ParseArrayString(string sString, string sDlm)
         {
             string[] sParsed = new string[999];
-            string xDlm = sDlm;
             int nCnt = 1;
             while (nCnt < 999)
             {
-                if (string.IsNullOrEmpty(M.Piece(sString, xDlm, nCnt)))
+                if (string.IsNullOrEmpty(M.Piece(sString, sDlm, nCnt)))
                 {
                     break;
                 }
                 else
                 {
-                    sParsed[nCnt-1] = M.Piece(sString, xDlm, nCnt);
+                    sParsed[nCnt-1] = M.Piece(sString, sDlm, nCnt);
                     nCnt += 1;
                 }
             }
@@ -1094,19 +1090,19 @@ namespace GalvoZa.InterfaceMonitor
             return sParsed;
         }
 
-        public string ParseStringArraySingle(string[] sArray, int nIndex, string A)
+        public string ParseStringArraySingle(string[] sArray, int nIndex, string sDlm)
         {
             string sRet = "";
-            if (string.IsNullOrEmpty(A))
+            if (string.IsNullOrEmpty(sDlm))
             {
-                A = "*";
+                sDlm = "*";
             }
 
             // nIndex must be within sArray or this throws; an empty element yields "".
             string s = sArray[nIndex];
             if (!string.IsNullOrEmpty(s))
             {
-                sRet += s + A;
+                sRet += s + sDlm;
             }
            
             return sRet;
