@@ -713,9 +713,7 @@ namespace GalvoZa.InterfaceMonitor
 
         private string GetToolValue(string tool)
         {
-            string value = null;
-            value = ((Infragistics.Win.UltraWinToolbars.ComboBoxTool)Ultm.Tools[tool]).Value.ToString();
-            return value;
+            return ((Infragistics.Win.UltraWinToolbars.ComboBoxTool)Ultm.Tools[tool]).Value.ToString();
         }
 
         private void ChangeToolColor(string tool, System.Drawing.Color color)

@@ -603,8 +603,7 @@ namespace GalvoZa.InterfaceMonitor
                     // not attempted or did not succeed.
                     if (!newProcess.WasLoginAttempted || !newProcess.WasSuccessful)
                     {
-                        bool loggedIn = newProcess.AttemptUserInputLogin("Interface Monitor Login", 3,
-                                                                         true, this);
+                        newProcess.AttemptUserInputLogin("Interface Monitor Login", 3, true, this);
                     }
 
                     LoginSuccess = true;
@@ -788,9 +787,7 @@ namespace GalvoZa.InterfaceMonitor
         /// </summary>
         private string GetToolValue(string tool)
         {
-            string val = null;
-            val = ((Infragistics.Win.UltraWinToolbars.ComboBoxTool)Ultm.Tools[tool]).Value.ToString();
-            return val;
+            return ((Infragistics.Win.UltraWinToolbars.ComboBoxTool)Ultm.Tools[tool]).Value.ToString();
         }
 
 
@@ -938,7 +935,7 @@ namespace GalvoZa.InterfaceMonitor
         private void ParseStatus(string val)
         {
             int RunningCount  = 0;
-            string IfNot      = null;
+            string NotRunning = null;
             string color      = "green";
 
             // Positions 1 to 6 follow the same component order as the pipe positions in the action
@@ -1051,7 +1048,7 @@ namespace GalvoZa.InterfaceMonitor
                 statusbox.BackColor = Color.Yellow;
             }
 
-            ChangeTaskBarIcon(color, IfNot);
+            ChangeTaskBarIcon(color, NotRunning);
 
         }
 
@@ -1061,8 +1058,8 @@ namespace GalvoZa.InterfaceMonitor
         /// </summary>
         private void ChangeTaskBarIcon(string scolor, string notrunning)
         {
-            string ColorStr = "";
-            string TryFile  = null;
+            string StatusText = "";
+            string IconFile   = null;
 
             // Reset on every refresh. The timer tick reads it right after GetInterfaceStatus to
             // decide whether to show the balloon.
@@ -1072,94 +1069,94 @@ namespace GalvoZa.InterfaceMonitor
 
             if (EnsembleProductionRunning == 1)
             {
-                ColorStr = "Production Running";
+                StatusText = "Production Running";
             }
             else
             {
-                ColorStr     = "Production Stopped";
+                StatusText   = "Production Stopped";
                 ProcessDown  = true;
             }
 
             if (La7vqtRunning == 1)
             {
-                ColorStr = ColorStr + Environment.NewLine + "LA7VQT Running";
+                StatusText = StatusText + Environment.NewLine + "LA7VQT Running";
             }
             else
             {
-                ColorStr = ColorStr + Environment.NewLine + "LA7VQT Stopped";
+                StatusText = StatusText + Environment.NewLine + "LA7VQT Stopped";
                 ProcessDown = true;
             }
 
             if (La7vqrRunning == 1)
             {
-                ColorStr = ColorStr + Environment.NewLine + "LA7VQR Running";
+                StatusText = StatusText + Environment.NewLine + "LA7VQR Running";
             }
             else
             {
-                ColorStr = ColorStr + Environment.NewLine + "LA7VQR Stopped";
+                StatusText = StatusText + Environment.NewLine + "LA7VQR Stopped";
                 ProcessDown = true;
             }
 
             if (TcpLinkManagerRunning == 1)
             {
-                ColorStr = ColorStr + Environment.NewLine + "TCP Link Manager Running";
+                StatusText = StatusText + Environment.NewLine + "TCP Link Manager Running";
             }
             else
             {
-                ColorStr = ColorStr + Environment.NewLine + "TCP Link Manager Stopped";
+                StatusText = StatusText + Environment.NewLine + "TCP Link Manager Stopped";
                 ProcessDown = true;
             }
 
              if (Inboundfilerrunning == 1)
             {
-                ColorStr = ColorStr + Environment.NewLine + "Inbound Filer Running";
+                StatusText = StatusText + Environment.NewLine + "Inbound Filer Running";
             }
             else
             {
-                ColorStr     = ColorStr + Environment.NewLine + "Inbound Filer Stopped";
+                StatusText   = StatusText + Environment.NewLine + "Inbound Filer Stopped";
                 ProcessDown  = true;
             }
 
              if (Outboundfilerrunning == 1)
             {
-                ColorStr = ColorStr + Environment.NewLine + "Outbound Filer Running";
+                StatusText = StatusText + Environment.NewLine + "Outbound Filer Running";
             }
             else
             {
-                ColorStr = ColorStr + Environment.NewLine + "Outbound Filer Stopped";
+                StatusText = StatusText + Environment.NewLine + "Outbound Filer Stopped";
                 ProcessDown = true;
             }
 
             if (scolor == "green")
             {
-                TryFile = "TRFFC10A.ICO";
+                IconFile = "TRFFC10A.ICO";
                 taskbaricon.BalloonTipIcon = ToolTipIcon.Info;
             }
             else if (scolor == "red")
             {
-                TryFile = "TRFFC10C.ICO";
+                IconFile = "TRFFC10C.ICO";
                 taskbaricon.BalloonTipIcon = ToolTipIcon.Error;
             }
             else
             {
-                TryFile = "TRFFC10B.ICO";
+                IconFile = "TRFFC10B.ICO";
                 taskbaricon.BalloonTipIcon = ToolTipIcon.Warning;
             }
 
-            // TryFile is a relative file name, so it resolves against the process's current
+            // IconFile is a relative file name, so it resolves against the process's current
             // directory. The Icon constructor throws if the file is not there. The icon it
             // replaces is disposed.
             Icon OldIcon = taskbaricon.Icon;
-            taskbaricon.Icon = new Icon(TryFile);
+            taskbaricon.Icon = new Icon(IconFile);
             if (OldIcon != null)
             {
                 OldIcon.Dispose();
             }
 
-            taskbaricon.BalloonTipText = ColorStr;
+            taskbaricon.BalloonTipText = StatusText;
 
 
-            statusbox.Text = ColorStr;
+            statusbox.Text = StatusText;
             taskbaricon.Text = DefaultNamespace + ": Ensemble Interface";
         }
 
